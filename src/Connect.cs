@@ -19,6 +19,17 @@ namespace AddInForMSProject
         {
         }
 
+        public void OnConnection(object application, ext_ConnectMode connectMode, object addInInst, ref Array custom)
+        {
+            applicationObject = (Microsoft.Office.Interop.MSProject.Application)application;
+            addInInstance = addInInst;
+            // The button goes on the host's Standard bar and opens the dialog.
+            CommandBar _commandBar = applicationObject.CommandBars["Standard"];
+            button = (CommandBarButton)_commandBar.Controls.Add(MsoControlType.msoControlButton, Type.Missing, Type.Missing, Type.Missing, true);
+            button.Caption = "PPO Add-In";
+            button.Click += new _CommandBarButtonEvents_ClickEventHandler(button_Click);
+        }
+
         public void OnDisconnection(ext_DisconnectMode disconnectMode, ref Array custom)
         {
             // Dropping the reference lets the next Show build a fresh dialog.
