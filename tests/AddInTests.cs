@@ -88,7 +88,7 @@ namespace AddInForMSProject.Tests
 
             frmAddInMain _first = ClickAndClose(_button);
             frmAddInMain _second = ClickAndClose(_button);
-            _addIn.OnDisconnection(ext_DisconnectMode.ext_dm_UserClosed, ref _custom);
+            _addIn.OnDisconnection(ext_DisconnectMode.ext_dm_HostShutdown, ref _custom);
             frmAddInMain _third = ClickAndClose(_button);
 
             Assert.NotNull(_first);

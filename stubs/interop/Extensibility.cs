@@ -5,14 +5,12 @@ namespace Extensibility
 {
     public enum ext_ConnectMode
     {
-        ext_cm_AfterStartup,
-        ext_cm_Startup
+        ext_cm_AfterStartup
     }
 
     public enum ext_DisconnectMode
     {
-        ext_dm_HostShutdown,
-        ext_dm_UserClosed
+        ext_dm_HostShutdown
     }
 
     public interface IDTExtensibility2

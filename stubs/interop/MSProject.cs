@@ -11,8 +11,7 @@ namespace Microsoft.Office.Interop.MSProject
 {
     public enum PjFieldType
     {
-        pjTask,
-        pjResource
+        pjTask
     }
 
     public enum PjField
