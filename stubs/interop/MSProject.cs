@@ -48,7 +48,7 @@ namespace Microsoft.Office.Interop.MSProject
                 }
                 else if (_parts[0] == "R")
                 {
-                    Resource _resource = _project.Resources.Add(_parts[1], _project.Resources.Count + 1);
+                    Resource _resource = _project.Resources.Add(_parts[1], int.MaxValue);
                     _resource.Initials = _parts[2];
                     _resource.Phonetics = _parts[3];
                 }
@@ -169,11 +169,6 @@ namespace Microsoft.Office.Interop.MSProject
     public class Resources : IEnumerable
     {
         private readonly List<Resource> m_resources = new List<Resource>();
-
-        public int Count
-        {
-            get { return m_resources.Count; }
-        }
 
         /// <summary>
         /// Inserts the new resource before the one at position Before, or last.
