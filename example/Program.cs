@@ -25,7 +25,7 @@ namespace AddInForMSProject.Example
 
             foreach (Task _task in _app.ActiveProject.Tasks)
             {
-                Console.Write("Task {0}: {1}, summary {2}, resources '{3}'", _task.ID, _task.Name, _task.Summary, _task.ResourceNames);
+                Console.Write("Task {0} (unique ID {4}): {1}, summary {2}, resources '{3}'", _task.ID, _task.Name, _task.Summary, _task.ResourceNames, _task.UniqueID);
                 foreach (PjField _field in Enum.GetValues(typeof(PjField)))
                 {
                     string _value = _task.GetField(_field);

@@ -32,7 +32,11 @@ namespace AddInForMSProject
 
         public void OnDisconnection(ext_DisconnectMode disconnectMode, ref Array custom)
         {
-            // Dropping the reference lets the next Show build a fresh dialog.
+            // Disposing and dropping the dialog lets the next Show build a fresh one.
+            if (m_form != null)
+            {
+                m_form.Dispose();
+            }
             m_form = null;
         }
 

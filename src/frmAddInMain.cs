@@ -276,17 +276,18 @@ namespace AddInForMSProject
 
             Convert.ToInt32(_taskKey);
 
-            // taskcode is expected to end in "~" followed by the plan task number. See
+            // taskcode is expected to end in "~" followed by the plan task's unique ID. See
             // GetUniqueID.
             string _projectCode = _node.SelectSingleNode("taskcode").InnerText;
             int _uniqueID = GetUniqueID(_projectCode);
             string _fieldValue = _node.SelectSingleNode("field[@fieldname='" + _fromField + "']/displayvalue").InnerText;
             string _fieldType = _node.SelectSingleNode("field[@fieldname='" + _fromField + "']/fieldtype").InnerText;
             // Fieldtype "5" is reparsed as a date and reformatted in the current culture before it
-            // is written.
-            if (_fieldType == "5" && !string.IsNullOrEmpty(_fieldValue))
+            // is written. A value that does not parse is written as it is.
+            DateTime _date;
+            if (_fieldType == "5" && DateTime.TryParse(_fieldValue, out _date))
             {
-              _fieldValue = DateTime.Parse(_fieldValue).ToString();
+              _fieldValue = _date.ToString();
             }
             // Fieldtype "6" becomes Yes or No. Anything other than "True" or "true", including
             // empty, becomes "No".
@@ -551,6 +552,7 @@ namespace AddInForMSProject
         else
         {
           Log("Cannot login. Security mode not supported...", true, false);
+          this.m_userKey = 0;
         }
 
         if (this.m_userKey == 0)
@@ -653,8 +655,8 @@ namespace AddInForMSProject
       Microsoft.Office.Interop.MSProject.Task _task;
       try
       {
-        // Any failure of the indexer is reported as null, which counts as "not found".
-        _task = m_appInstance.ActiveProject.Tasks[uniqueId];
+        // Any failure of the lookup is reported as null, which counts as "not found".
+        _task = m_appInstance.ActiveProject.Tasks.get_UniqueID(uniqueId);
       }
       catch
       {
@@ -771,7 +773,7 @@ namespace AddInForMSProject
 
     /// <summary>
     /// Takes everything after the first "~". For example, "ABC~15" gives 15, while "ABC~" and "ABC"
-    /// give -1. A non-numeric tail such as "A~1~2" throws FormatException.
+    /// give -1. A non-numeric tail such as "A~1~2" gives -1 as well.
     /// </summary>
     private int GetUniqueID(string projectCode)
     {
@@ -783,10 +785,11 @@ namespace AddInForMSProject
       if (_index != -1)
       {
         _uniqueID = projectCode.Substring(_index + 1, (projectCode.Length - _index - 1));
-        if (_uniqueID.Length == 0)
+        int _id;
+        if (!int.TryParse(_uniqueID, out _id))
           return -1;
         else
-          return Convert.ToInt32(_uniqueID);
+          return _id;
       }
       else
         return -1;
@@ -794,7 +797,7 @@ namespace AddInForMSProject
 
     /// <summary>
     /// For example, "Smith,John" becomes "John Smith". A space after the comma is kept, so "Smith,
-    /// John" becomes " John Smith". Text with no comma gives an empty string.
+    /// John" becomes " John Smith". Text with no comma is returned as it is.
     /// </summary>
     private string ResourceDisplayValue(string l_fullName)
     {
@@ -812,7 +815,7 @@ namespace AddInForMSProject
         return _SB_FullName;
       }
       else
-        return string.Empty;
+        return l_fullName;
     }
 
     /// <summary>

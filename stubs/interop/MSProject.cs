@@ -1,6 +1,6 @@
 // Stand-in for Microsoft Project's interop: the host's work on one plan held in memory, read from
-// a plain plan file. Each line of the file is a task (T, name, Yes for a summary task) or a
-// resource (R, name, initials, phonetics), tab-separated; '#' starts a comment.
+// a plain plan file. Each line of the file is a task (T, name, Yes for a summary task, unique ID) or
+// a resource (R, name, initials, phonetics), tab-separated; '#' starts a comment.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,7 +44,7 @@ namespace Microsoft.Office.Interop.MSProject
                 string[] _parts = _line.Split('\t');
                 if (_parts[0] == "T")
                 {
-                    _project.Tasks.Add(_parts[1], _parts[2] == "Yes");
+                    _project.Tasks.Add(_parts[1], _parts[2] == "Yes", Convert.ToInt32(_parts[3]));
                 }
                 else if (_parts[0] == "R")
                 {
@@ -105,9 +105,23 @@ namespace Microsoft.Office.Interop.MSProject
             }
         }
 
-        internal void Add(string name, bool summary)
+        /// <summary>
+        /// By unique ID, which stays with a task when others are inserted or deleted; one the plan
+        /// lacks throws.
+        /// </summary>
+        public Task get_UniqueID(int Index)
         {
-            Task _task = new Task(m_tasks.Count + 1, summary);
+            Task _task = m_tasks.Find(t => t.UniqueID == Index);
+            if (_task == null)
+            {
+                throw new COMException("The argument value is not valid.");
+            }
+            return _task;
+        }
+
+        internal void Add(string name, bool summary, int uniqueId)
+        {
+            Task _task = new Task(m_tasks.Count + 1, summary, uniqueId);
             _task.SetField(PjField.pjTaskName, name);
             m_tasks.Add(_task);
         }
@@ -122,13 +136,16 @@ namespace Microsoft.Office.Interop.MSProject
     {
         private readonly Dictionary<PjField, string> m_fields = new Dictionary<PjField, string>();
 
-        internal Task(int id, bool summary)
+        internal Task(int id, bool summary, int uniqueId)
         {
             ID = id;
             Summary = summary;
+            UniqueID = uniqueId;
         }
 
         public int ID { get; private set; }
+
+        public int UniqueID { get; private set; }
 
         public bool Summary { get; private set; }
 
