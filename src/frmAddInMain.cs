@@ -403,10 +403,10 @@ namespace AddInForMSProject
           {
             _xmlDoc.LoadXml(_emplXml);
 
-            Dictionary<string, Microsoft.Office.Interop.MSProject.Resource> _newMSResourceList
+            Dictionary<string, Microsoft.Office.Interop.MSProject.Resource> _resourcesByKey
                           = new Dictionary<string, Microsoft.Office.Interop.MSProject.Resource>();
 
-            Dictionary<string, Microsoft.Office.Interop.MSProject.Resource> _newMSResourceListNames
+            Dictionary<string, Microsoft.Office.Interop.MSProject.Resource> _resourcesByName
                           = new Dictionary<string, Microsoft.Office.Interop.MSProject.Resource>();
             
             // Builds two lookups over the plan's resources: Phonetics (which holds the server
@@ -417,23 +417,23 @@ namespace AddInForMSProject
 
               string _phonetics = item.Phonetics;
               string _name = item.Name;
-              if (_newMSResourceList.ContainsKey(_phonetics))
+              if (_resourcesByKey.ContainsKey(_phonetics))
               {
                 throw new Exception("Resource phonetics must be unique in order to use this functionality");
               }
               if (!string.IsNullOrEmpty(_phonetics))
               {
-                _newMSResourceList.Add(_phonetics, item);
+                _resourcesByKey.Add(_phonetics, item);
               }
               // A repeated name only fails for a resource that was not added to the key map above,
               // since only those are matched by name.
-              if (_newMSResourceListNames.ContainsKey(_name) && !_newMSResourceList.ContainsKey(_phonetics))
+              if (_resourcesByName.ContainsKey(_name) && !_resourcesByKey.ContainsKey(_phonetics))
               {
                 throw new Exception("Resource name must be unique in order to use this functionality");
               }
-              if (!_newMSResourceListNames.ContainsKey(_name) && !string.IsNullOrEmpty(_name))
+              if (!_resourcesByName.ContainsKey(_name) && !string.IsNullOrEmpty(_name))
               {
-                _newMSResourceListNames.Add(_name, item);
+                _resourcesByName.Add(_name, item);
               }
             }
             // This counts every employee, matched or not. For example, if the third employee is
@@ -450,22 +450,21 @@ namespace AddInForMSProject
 
               // The key is matched first. A name match then stamps the key into Phonetics, so the
               // next import matches by key even if the name changes.
-              if (_newMSResourceList.ContainsKey(_key))
+              if (_resourcesByKey.ContainsKey(_key))
               {
-                _newMSResourceList[_key].Name = _name;
-                _newMSResourceList[_key].Initials = _initials;
+                _resourcesByKey[_key].Name = _name;
+                _resourcesByKey[_key].Initials = _initials;
                 _updated++;
               }
-              else if (_newMSResourceListNames.ContainsKey(_name))
+              else if (_resourcesByName.ContainsKey(_name))
               {
-                _newMSResourceListNames[_name].Phonetics = _key;
-                _newMSResourceListNames[_name].Initials = _initials;
+                _resourcesByName[_name].Phonetics = _key;
+                _resourcesByName[_name].Initials = _initials;
                 _updated++;
               }
               else
               {
-                Microsoft.Office.Interop.MSProject.Resource _msResource = null;
-                _msResource = m_appInstance.ActiveProject.Resources.Add(_name, _idCounter);
+                Microsoft.Office.Interop.MSProject.Resource _msResource = m_appInstance.ActiveProject.Resources.Add(_name, _idCounter);
                 _msResource.Initials = _initials;
                 _msResource.Phonetics = _key;
                 _imported++;
@@ -474,7 +473,6 @@ namespace AddInForMSProject
               _idCounter++;
             }
 
-            lblStatus.Text = "Done";
             lblStatus.Text = "Imported : " + _imported + " Updated : " + _updated;
             lblStatus.Update();
             btnUpdateResource.Enabled = true;
