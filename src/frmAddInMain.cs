@@ -278,8 +278,8 @@ namespace AddInForMSProject
 
             // taskcode is expected to end in "~" followed by the plan task's unique ID. See
             // GetUniqueID.
-            string _projectCode = _node.SelectSingleNode("taskcode").InnerText;
-            int _uniqueID = GetUniqueID(_projectCode);
+            string _taskCode = _node.SelectSingleNode("taskcode").InnerText;
+            int _uniqueID = GetUniqueID(_taskCode);
             string _fieldValue = _node.SelectSingleNode("field[@fieldname='" + _fromField + "']/displayvalue").InnerText;
             string _fieldType = _node.SelectSingleNode("field[@fieldname='" + _fromField + "']/fieldtype").InnerText;
             // Fieldtype "5" is reparsed as a date and reformatted in the current culture before it
@@ -773,16 +773,16 @@ namespace AddInForMSProject
     /// Takes everything after the first "~". For example, "ABC~15" gives 15, while "ABC~" and "ABC"
     /// give -1. A non-numeric tail such as "A~1~2" gives -1 as well.
     /// </summary>
-    private int GetUniqueID(string projectCode)
+    private int GetUniqueID(string taskCode)
     {
       string _uniqueID = string.Empty;
       int _index;
 
-      _index = projectCode.IndexOf("~");
+      _index = taskCode.IndexOf("~");
 
       if (_index != -1)
       {
-        _uniqueID = projectCode.Substring(_index + 1, (projectCode.Length - _index - 1));
+        _uniqueID = taskCode.Substring(_index + 1, (taskCode.Length - _index - 1));
         int _id;
         if (!int.TryParse(_uniqueID, out _id))
           return -1;
