@@ -756,9 +756,9 @@ namespace AddInForMSProject
 
       // Only task fields are offered, with the six-letter prefix removed. For example,
       // "pjTaskText1" becomes "Text1".
-      string[] l_FieldNames = Enum.GetNames(typeof(Microsoft.Office.Interop.MSProject.PjField));
+      string[] _fieldNames = Enum.GetNames(typeof(Microsoft.Office.Interop.MSProject.PjField));
 
-      foreach (string item in l_FieldNames)
+      foreach (string item in _fieldNames)
       {
         if (item.StartsWith("pjTask"))
         {
@@ -797,23 +797,23 @@ namespace AddInForMSProject
     /// For example, "Smith,John" becomes "John Smith". A space after the comma is kept, so "Smith,
     /// John" becomes " John Smith". Text with no comma is returned as it is.
     /// </summary>
-    private string ResourceDisplayValue(string l_fullName)
+    private string ResourceDisplayValue(string fullName)
     {
       int _index;
-      string _SB_Surname;
-      string _SB_FullName;
+      string _surname;
+      string _displayName;
 
 
-      _index = l_fullName.IndexOf(",");
+      _index = fullName.IndexOf(",");
       if (_index != -1)
       {
-        _SB_Surname = l_fullName.Substring(0, _index);
-        _SB_FullName = l_fullName.Substring((_index + 1)) + " " + _SB_Surname;
+        _surname = fullName.Substring(0, _index);
+        _displayName = fullName.Substring((_index + 1)) + " " + _surname;
 
-        return _SB_FullName;
+        return _displayName;
       }
       else
-        return l_fullName;
+        return fullName;
     }
 
     /// <summary>
