@@ -632,8 +632,7 @@ namespace AddInForMSProject
         _xmlDoc.LoadXml(_typeXml);
         foreach (XmlNode _node in _xmlDoc.SelectNodes("/Fields/field"))
         {
-          FieldItem _fi;
-          _fi = new FieldItem();
+          FieldItem _fi = new FieldItem();
 
           _fi.FieldName = _node.Attributes["fieldname"].Value;
           _fi.Caption = _node.SelectSingleNode("caption").InnerText;
