@@ -164,26 +164,26 @@ namespace AddInForMSProject.Tests
             frmAddInMain _form = Open(m_url);
             SignIn(_form, m_password);
             Choose(_form.cboProjects, "Website relaunch");
-            MSProject.Tasks _tasks = _form.m_appInstance.ActiveProject.Tasks;
+            MSProject.Task[] _tasks = _form.m_appInstance.ActiveProject.Tasks.Cast<MSProject.Task>().ToArray();
 
             // Codes name unique IDs, which differ from IDs 3 and 4. Task 3's end date "tbd" is
             // rejected by the date field, task 4 is still written and a code ending in "~x" is skipped.
             Update(_form, "Planned end", "Date1");
             Assert.Equal("Updated 2 tasks (Errors: 1, Not found: 1, Skipped: 4)", Status(_form));
-            Assert.Equal("", _tasks[1].GetField(MSProject.PjField.pjTaskDate1));
-            Assert.Equal(DateTime.Parse("2027-03-15").ToString(), _tasks[2].GetField(MSProject.PjField.pjTaskDate1));
-            Assert.Equal(DateTime.Parse("2027-06-30").ToString(), _tasks[4].GetField(MSProject.PjField.pjTaskDate1));
+            Assert.Equal("", _tasks[0].GetField(MSProject.PjField.pjTaskDate1));
+            Assert.Equal(DateTime.Parse("2027-03-15").ToString(), _tasks[1].GetField(MSProject.PjField.pjTaskDate1));
+            Assert.Equal(DateTime.Parse("2027-06-30").ToString(), _tasks[3].GetField(MSProject.PjField.pjTaskDate1));
 
             _form.chkUpdateSummaryTasks.Checked = true;
             Update(_form, "Approved", "Flag1");
             Assert.Equal("Updated 4 tasks (Errors: 0, Not found: 1, Skipped: 3)", Status(_form));
-            Assert.Equal(new[] { "Yes", "Yes", "No", "No" }, Enumerable.Range(1, 4).Select(i => _tasks[i].GetField(MSProject.PjField.pjTaskFlag1)));
+            Assert.Equal(new[] { "Yes", "Yes", "No", "No" }, _tasks.Select(t => t.GetField(MSProject.PjField.pjTaskFlag1)));
 
             _form.chkUpdateDetailTasks.Checked = false;
             Update(_form, "Owner", "ResourceNames");
             Assert.Equal("Updated 1 tasks (Errors: 0, Not found: 1, Skipped: 6)", Status(_form));
-            Assert.Equal("Anna Berg", _tasks[1].ResourceNames);
-            Assert.Equal("", _tasks[2].ResourceNames);
+            Assert.Equal("Anna Berg", _tasks[0].ResourceNames);
+            Assert.Equal("", _tasks[1].ResourceNames);
         }
 
         [Fact]

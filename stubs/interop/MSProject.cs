@@ -90,22 +90,6 @@ namespace Microsoft.Office.Interop.MSProject
         private readonly List<Task> m_tasks = new List<Task>();
 
         /// <summary>
-        /// By task ID; an ID the plan lacks throws.
-        /// </summary>
-        public Task this[object Index]
-        {
-            get
-            {
-                int _id = Convert.ToInt32(Index);
-                if (_id < 1 || _id > m_tasks.Count)
-                {
-                    throw new COMException("The argument value is not valid.");
-                }
-                return m_tasks[_id - 1];
-            }
-        }
-
-        /// <summary>
         /// By unique ID, which stays with a task when others are inserted or deleted; one the plan
         /// lacks throws.
         /// </summary>
